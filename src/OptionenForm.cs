@@ -164,6 +164,7 @@ namespace SpielzeitManager_2
 
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
+            filenameSicherung = this.textBox1.Text;
             if (this.textBox1.Text != "")
             {
                 sichernButton.Enabled = true;
