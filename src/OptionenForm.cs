@@ -202,8 +202,10 @@ namespace SpielzeitManager_2
 
                     for (int i = 0; i < datei.Length; i++)
                     {
+                        File.Delete(this.filenameSicherung + "\\" + datei[i] + ".ini"); //Vorhandenes Backup ersetzen
                         File.Copy(pfadZumSpeichernDerEinstellungen + "\\PC-Steuerung\\" + datei[i] + ".ini", this.filenameSicherung + "\\" + datei[i] + ".ini");
                         progressBar1.Value++;
+                        File.Delete(this.filenameSicherung + "\\" + datei[i] + "Datum.ini");
                         File.Copy(pfadZumSpeichernDerEinstellungen + "\\PC-Steuerung\\" + datei[i] + "Datum.ini", this.filenameSicherung + "\\" + datei[i] + "Datum.ini");
                         progressBar1.Value++;
                     }
@@ -211,12 +213,14 @@ namespace SpielzeitManager_2
                     progressBar1.Value = progressBar1.Value + 2; //Überspringen
 
                     //Sichern der ListBox Datei
+                    File.Delete(this.filenameSicherung + "\\spielzeitmanagerListBoxAufstellung.ini");
                     File.Copy(pfadZumSpeichernDerEinstellungen + "\\PC-Steuerung\\" + "spielzeitmanagerListBoxAufstellung.ini", this.filenameSicherung + "\\spielzeitmanagerListBoxAufstellung.ini");
                     progressBar1.Value = progressBar1.Value + 2; //Überspringen
 
                     //Sichern der GUI2 Einstellungsdateien (wenn vorhanden)
                     try
                     {
+                        File.Delete(this.filenameSicherung + "\\spielZeitManagerGUI2.ini");
                         File.Copy(pfadZumSpeichernDerEinstellungen + "\\PC-Steuerung\\" + "spielZeitManagerGUI2.ini", this.filenameSicherung + "\\spielZeitManagerGUI2.ini");
                     }
                     catch

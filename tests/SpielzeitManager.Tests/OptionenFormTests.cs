@@ -142,6 +142,13 @@ namespace SpielzeitManager_2.Tests
             Assert.Equal(new[] { "Anna.ini", "AnnaDatum.ini", "Ben.ini", "BenDatum.ini", "spielZeitManagerGUI2.ini", "spielzeitmanagerListBoxAufstellung.ini" }, Dateien(backup));
             ProgressBar balken = Feld<ProgressBar>("progressBar1");
             Assert.Equal(balken.Maximum, balken.Value);
+
+            //Ein zweites Backup in denselben Ordner ersetzt das alte
+            File.WriteAllText(Path.Combine(steuerung, "Anna.ini"), "neu");
+            File.WriteAllText(Path.Combine(steuerung, "spielZeitManagerGUI2.ini"), "GUI2 neu");
+            Assert.Equal(new[] { "Backup erfolgreich!" }, Klicken(Feld<Button>("sichernButton").PerformClick));
+            Assert.Equal("neu", File.ReadAllText(Path.Combine(backup, "Anna.ini")));
+            Assert.Equal("GUI2 neu", File.ReadAllText(Path.Combine(backup, "spielZeitManagerGUI2.ini")));
         }
 
         [Fact]
