@@ -186,8 +186,7 @@ namespace SpielzeitManager_2
                 try
                 {
                     //Verzeichnisse anlegen
-                    string path = Path.Combine(filenameSicherung);
-                    Directory.CreateDirectory(path);
+                    Directory.CreateDirectory(filenameSicherung);
 
 
                     progressBar1.Value = 1;
