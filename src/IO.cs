@@ -16,8 +16,7 @@ namespace SpielzeitManager_2
         {                       
             if (!(File.Exists(pfadEigeneDateien + "\\" + "PC-Steuerung")))
             {
-                string path = System.IO.Path.Combine(pfadEigeneDateien, "PC-Steuerung");
-                System.IO.Directory.CreateDirectory(path);
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(pfadEigeneDateien, "PC-Steuerung"));
 
                 File.SetAttributes((pfadEigeneDateien + "\\" + "PC-Steuerung"), File.GetAttributes(pfadEigeneDateien + "\\" + "PC-Steuerung") | FileAttributes.Hidden); //Versteckt die SteuerungsDatei
             }            
@@ -59,8 +58,7 @@ namespace SpielzeitManager_2
 
         public string INIAuslesen(string datei)
         {
-            string readText = File.ReadAllText(pfadEigeneDateien + "\\PC-Steuerung\\" + datei + ".ini");
-            return readText;
+            return File.ReadAllText(pfadEigeneDateien + "\\PC-Steuerung\\" + datei + ".ini");
         }
 
     }
